@@ -1,0 +1,27 @@
+using System;
+using zenrodor.ioFTPD.Framework;
+
+namespace zenrodor.ioFTPD.Archive
+{
+    class Program
+    {
+        static void Main()
+        {
+            Log.Debug("--------------------------------------------------------------");
+            Log.Debug("Archive...");
+            try
+            {
+                var cat = new ConsoleAppTasks();
+                // Configuration is parsed before Execute so the archive task runs with the loaded
+                // settings.
+                cat.ParseConfig();
+                cat.Execute(TaskType.ARCHIVE);
+            }
+            catch (Exception ex)
+            {
+                // Failures are logged only, so the process still exits with code zero.
+                Log.Debug(ex.ToString());
+            }
+        }
+    }
+}
