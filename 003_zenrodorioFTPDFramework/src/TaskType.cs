@@ -1,0 +1,7 @@
+namespace zenrodor.ioFTPD.Framework
+{
+    public enum TaskType
+    {
+        ARCHIVE
+    }
+}
