@@ -1,7 +1,7 @@
 #!/bin/bash
 d=$(mktemp -d)
 trap 'rm -rf $d' EXIT
-for p in 001*/ 002*/; do dotnet build -v q -o $d $p || exit 1; done
+for p in Archive/ ZipScript/; do dotnet build -v q -o $d $p || exit 1; done
 pass=0 fail=0
 check() { if eval "$2"; then ((pass++)); else ((fail++)); echo "FAIL: $1"; fi; }
 mkdir -p $d/src/old $d/src/new $d/dst $d/rel
