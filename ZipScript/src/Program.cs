@@ -18,7 +18,7 @@ namespace zenrodor.ioFTPD.ZipScript
         /// </returns>
         public static int Main(string[] args)
         {
-            DateTime start = new DateTime(DateTime.Now.Ticks);
+            DateTime start = DateTime.Now;
             // Stays false unless Process completes and returns true, so any exception or a false
             // result yields exit code 1.
             bool result = false;
@@ -35,7 +35,7 @@ namespace zenrodor.ioFTPD.ZipScript
                 Log.Debug(e.Message);
                 Log.Debug(e.StackTrace);
             }
-            DateTime stop = new DateTime(DateTime.Now.Ticks);
+            DateTime stop = DateTime.Now;
             Console.WriteLine("Checked in {0}ms", (stop - start).TotalMilliseconds);
             // Nonzero signals failure to the caller.
             return (result == false) ? 1 : 0;
