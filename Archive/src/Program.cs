@@ -11,11 +11,11 @@ namespace zenrodor.ioFTPD.Archive
             Log.Debug("Archive...");
             try
             {
-                var cat = new ConsoleAppTasks();
+                var tasks = new ConsoleAppTasks();
                 // Configuration is parsed before Execute so the archive task runs with the loaded
                 // settings.
-                cat.ParseConfig();
-                cat.Execute(TaskType.ARCHIVE);
+                tasks.ParseConfig();
+                tasks.Execute(TaskType.ARCHIVE);
             }
             catch (Exception ex)
             {
